@@ -2737,7 +2737,7 @@ namespace QualeNia
             if (File.Exists(filepath))
             {
                 string dir = Path.GetDirectoryName(filepath);
-                if (!dir.EndsWith("\\")) dir += "\\";
+                if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString())) dir += Path.DirectorySeparatorChar;
                 string filename = Path.GetFileNameWithoutExtension(filepath);
                 string ext = Path.GetExtension(filepath);
                 System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(filename, @"(^.+?)(\d+$)");
