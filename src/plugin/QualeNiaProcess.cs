@@ -679,10 +679,10 @@ namespace QualeNia
                     case "outputMtlChannel":
                         fsParam.outputMtlChannel = int.Parse(strValue);
                         break;
-                    case "fs_ao_radius ":
+                    case "fs_ao_radius":
                         fsParam.custom.fs_ao_radius = strValue;
                         break;
-                    case "compose_psd ":
+                    case "compose_psd":
                         fsParam.custom.compose_psd = int.Parse(strValue);
                         break;
                         

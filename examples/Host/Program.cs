@@ -1,0 +1,32 @@
+// Does 3ds Max's part, as MAXScript does: creates QualeNiaProcess, hands it the task's "key:value" values and sends the task.
+// Usage: Host.exe renderer key:value ...   (renderer: vray, Corona, FStorm)
+using System;
+using QualeNia;
+
+namespace Host
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            QualeNiaProcess process = new QualeNiaProcess();
+            string renderer = args[0];
+            for (int i = 1; i < args.Length; i++)
+            {
+                switch (renderer)
+                {
+                    case "vray":
+                        process.submitobjValues_Vr(args[i]);
+                        break;
+                    case "Corona":
+                        process.submitobjValues_cr(args[i]);
+                        break;
+                    case "FStorm":
+                        process.submitobjValues_fs(args[i]);
+                        break;
+                }
+            }
+            Console.WriteLine(process.ProcessJson("1", renderer));
+        }
+    }
+}
