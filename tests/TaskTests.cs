@@ -86,6 +86,28 @@ namespace QualeNia.Tests
         }
 
         [Fact]
+        public void GeneralTaskArrivesWithItsFilesAndPriceParams()
+        {
+            QualeNiaProcess process = new QualeNiaProcess();
+            Assert.False(process.setRenderFilePath("scene.max"));
+            process.InsertObjValues_GetPrice("renderWidth:1920");
+            process.InsertObjValues_GetPrice("plugin_version:1.2");
+            foreach (string value in new[] { "name:house", "renderer:mentalray", "frames:0-10", "width:1920", "height:1080", "file:a.jpg|b.jpg", "priceparams:" })
+                Assert.Equal("00", process.InsertObjValues_SubmitTask(value));
+            Assert.True(process.setRenderFilePath("scene.max"));
+
+            JObject json = Send(process, "mentalray");
+
+            Assert.Equal("house", (string)json["name"]);
+            Assert.Equal("mentalray", (string)json["renderer"]);
+            Assert.Equal("0-10", (string)json["frames"]);
+            Assert.Equal(1080, (int)json["height"]);
+            Assert.Equal(new[] { "scene.max", "a.jpg", "b.jpg" }, json["commitpath"].ToObject<string[]>());
+            Assert.Equal(1920, (int)json["priceparams"]["renderWidth"]);
+            Assert.Equal("1.2", (string)json["priceparams"]["plugin_version"]);
+        }
+
+        [Fact]
         public void TaskWithNoClientListeningGives01()
         {
             Assert.Equal("01", new QualeNiaProcess().ProcessJson("1", "vray"));

@@ -1,5 +1,5 @@
 // Does 3ds Max's part, as MAXScript does: creates QualeNiaProcess, hands it the task's "key:value" values and sends the task.
-// Usage: Host.exe renderer key:value ...   (renderer: vray, Corona, FStorm)
+// Usage: Host.exe renderer key:value ...   (renderer: vray, Corona, FStorm, or another for a general task)
 using System;
 using QualeNia;
 
@@ -23,6 +23,9 @@ namespace Host
                         break;
                     case "FStorm":
                         process.submitobjValues_fs(args[i]);
+                        break;
+                    default:
+                        process.InsertObjValues_SubmitTask(args[i]);
                         break;
                 }
             }

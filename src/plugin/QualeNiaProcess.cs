@@ -368,6 +368,17 @@ namespace QualeNia
                     Console.WriteLine(ret);
 
                 }
+                else
+                {
+
+                    RenderParams items = renderParams;
+                    Formatting formatting = Formatting.None;
+                    JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
+                    jsetting.NullValueHandling = NullValueHandling.Ignore;
+                    ret = JsonConvert.SerializeObject(items, formatting, jsetting);
+                    Console.WriteLine(ret);
+
+                }
                 ret = SendRenderData(ret, 0);
             }
 
@@ -2051,6 +2062,7 @@ namespace QualeNia
         {
             try
             {
+                renderParams.commitpath[0] = strMaxFilePath;
                 return true;
             }
             catch
