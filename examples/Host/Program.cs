@@ -1,5 +1,6 @@
 // Does 3ds Max's part, as MAXScript does: creates QualeNiaProcess, hands it the task's "key:value" values and sends the task.
 // Usage: Host.exe renderer key:value ...   (renderer: vray, Corona, FStorm, or another for a general task)
+//        Host.exe price key:value ...      (asks the price server for a quote)
 using System;
 using QualeNia;
 
@@ -15,6 +16,9 @@ namespace Host
             {
                 switch (renderer)
                 {
+                    case "price":
+                        process.InsertObjValues_GetPrice(args[i]);
+                        break;
                     case "vray":
                         process.submitobjValues_Vr(args[i]);
                         break;
@@ -29,7 +33,7 @@ namespace Host
                         break;
                 }
             }
-            Console.WriteLine(process.ProcessJson("1", renderer));
+            Console.WriteLine(renderer == "price" ? process.GetPrice() : process.ProcessJson("1", renderer));
         }
     }
 }

@@ -384,6 +384,20 @@ namespace QualeNia
 
             return ret;
         }
+
+        /// <summary>
+        /// 获取计价：发送计价参数到计价服务器
+        /// </summary>
+        /// <returns>状态|总价|原价|折扣|插件版本</returns>
+        public string GetPrice()
+        {
+            PriceParams items = priceParams;
+            Formatting formatting = Formatting.None;
+            JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
+            jsetting.NullValueHandling = NullValueHandling.Ignore;
+            string ret = GetPriceData(JsonConvert.SerializeObject(items, formatting, jsetting));
+            return ret + "|" + m_f_Price + "|" + m_f_PriceOriginal + "|" + m_f_Discount + "|" + m_str_PluginVersion;
+        }
  
 
 
