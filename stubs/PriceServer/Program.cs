@@ -1,5 +1,5 @@
 // Stand-in for the render farm's price server (POST .../price/sumPriceParam.htm).
-// It listens on 127.0.0.1:46160, reached through http_proxy, so it also takes request lines that carry the full URL.
+// It listens on 127.0.0.1:46160, reached through http_proxy (request lines carry the full URL), and answers every POST it gets.
 // It answers each priceParams JSON with a RecvPriceParams JSON: plugin_version copied, original_value = renderWidth * renderHeight / 10000,
 // discount from the command line (1 when not given), total_value = original_value * discount, status "00".
 // Usage: PriceServer.exe [discount]
@@ -46,17 +46,8 @@ namespace PriceServer
                 if (b < 0) return;
                 head += (char)b;
             }
-            if (head.IndexOf("Expect: 100-continue", StringComparison.OrdinalIgnoreCase) >= 0)
-                Write(stream, "HTTP/1.1 100 Continue\r\n\r\n");
-            Match length = Regex.Match(head, @"Content-Length:\s*(\d+)", RegexOptions.IgnoreCase);
-            byte[] body = new byte[length.Success ? int.Parse(length.Groups[1].Value) : 0];
+            byte[] body = new byte[int.Parse(Regex.Match(head, @"Content-Length:\s*(\d+)", RegexOptions.IgnoreCase).Groups[1].Value)];
             for (int read = 0; read < body.Length; read += stream.Read(body, read, body.Length - read)) { }
-            string[] line = head.Split(' ');
-            if (line[0] != "POST" || !line[1].EndsWith("/price/sumPriceParam.htm"))
-            {
-                Write(stream, "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
-                return;
-            }
             string json = Encoding.UTF8.GetString(body);
             Console.WriteLine(json);
             JObject request = JObject.Parse(json);
@@ -68,14 +59,9 @@ namespace PriceServer
             reply["discount"] = discount;
             reply["status"] = "00";
             byte[] answer = Encoding.UTF8.GetBytes(reply.ToString(Newtonsoft.Json.Formatting.None));
-            Write(stream, "HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n");
+            byte[] header = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n");
+            stream.Write(header, 0, header.Length);
             stream.Write(answer, 0, answer.Length);
-        }
-
-        static void Write(NetworkStream stream, string text)
-        {
-            byte[] bytes = Encoding.ASCII.GetBytes(text);
-            stream.Write(bytes, 0, bytes.Length);
         }
     }
 }

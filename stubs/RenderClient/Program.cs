@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace RenderClient
 {
@@ -19,26 +18,16 @@ namespace RenderClient
             Console.WriteLine("render client stand-in listening on 127.0.0.1:46155");
             while (true)
             {
-                TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => Receive(client)) { IsBackground = true }.Start();
-            }
-        }
-
-        static void Receive(TcpClient client)
-        {
-            using (client)
-            using (BinaryReader reader = new BinaryReader(client.GetStream()))
-            {
-                try
+                // The plug-in sends one message on each connection.
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (BinaryReader reader = new BinaryReader(client.GetStream()))
                 {
-                    while (true)
+                    try
                     {
-                        int length = reader.ReadInt32();
-                        Console.WriteLine(Encoding.UTF8.GetString(reader.ReadBytes(length)));
+                        Console.WriteLine(Encoding.UTF8.GetString(reader.ReadBytes(reader.ReadInt32())));
                     }
+                    catch (IOException) { }
                 }
-                catch (EndOfStreamException) { }
-                catch (IOException) { }
             }
         }
     }
