@@ -40,7 +40,7 @@ namespace QualeNia.Tests
 ]"));
 
             Assert.Equal("Fast|Slow", QualeNiaProcess.getAllPlanName(0));
-            Assert.Equal("Corona|", QualeNiaProcess.getAllPlanName(1));
+            Assert.Equal("Corona", QualeNiaProcess.getAllPlanName(1));
             Assert.Equal("gi,1,2,null,7,0|", QualeNiaProcess.getParamsByName("Fast"));
             Assert.Equal("3,100,4,60,9", QualeNiaProcess.getCoronaParamsByName("Corona"));
             Assert.Equal("1,2,1020,jpg,5", process.getCGPriceParam("Fast"));

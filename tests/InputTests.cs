@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using QualeNia;
 using Xunit;
 
@@ -26,7 +27,7 @@ namespace QualeNia.Tests
         }
 
         [Fact]
-        public void CheckKeyFramesGivesEachResult()
+        public async Task CheckKeyFramesGivesEachResult()
         {
             Assert.Equal("1", process.CheckKeyFrames("0,80-90", "0,85"));
             Assert.Equal("1", process.CheckKeyFrames("0-100:5", "10"));
@@ -36,6 +37,11 @@ namespace QualeNia.Tests
             Assert.Equal("2", process.CheckKeyFrames("0-100", "a"));
             Assert.Equal("3", process.CheckKeyFrames("0-100", "5,6,5"));
             Assert.Equal("-1", process.CheckKeyFrames("0-100", ""));
+
+            // A step of 0 names only the start frame; the check must not spin forever.
+            Task<string> zeroStep = Task.Run(() => process.CheckKeyFrames("0-10:0", "5"));
+            Assert.Same(zeroStep, await Task.WhenAny(zeroStep, Task.Delay(5000)));
+            Assert.Equal("0", await zeroStep);
         }
 
         [Fact]

@@ -148,6 +148,7 @@ namespace QualeNia
                 
                  logDatas += "\r\n开始请求服务器";
                 reqStream.Flush();
+                reqStream.Close();
 
                 // 超时时间设置90秒
                 request.Timeout = 90000;
@@ -158,6 +159,10 @@ namespace QualeNia
                 Encoding encode = System.Text.Encoding.UTF8;
                 StreamReader streamReader = new StreamReader(stream, encode);
                 outputData = streamReader.ReadToEnd();
+                //释放内存资源
+                stream.Dispose();
+                streamReader.Dispose();
+                response.Close();
                
                 logDatas = logDatas + "\r\n接收的数据：" + outputData + "\r\n";
                 WriteLogs(logDatas, 0);
@@ -170,11 +175,8 @@ namespace QualeNia
                 m_str_PluginVersion = retMessage.plugin_version;
                 outputData = retMessage.status;
                 Console.WriteLine("get total_value from json:"+m_f_Price.ToString());
-                //释放内存资源
-                stream.Dispose();
-                streamReader.Dispose();
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show("Can not get the price："+ex.Message);
                 outputData = ex.Message;
@@ -281,6 +283,10 @@ namespace QualeNia
                 WriteLogs(logDatas, 1);
 
                 return "01";
+            }
+            finally
+            {
+                clientSocket.Close();
             }
             System.Console.WriteLine("发送完毕，按回车键退出");
 
@@ -2270,6 +2276,7 @@ namespace QualeNia
                             bIsPresent = true;
                             break;
                         }
+                        if (step == 0) break;
                         j = j + step;
                     }
                     if (!bIsPresent)
@@ -2502,7 +2509,7 @@ namespace QualeNia
 
         public static string MD5Stream(string filePath)
         {
-            using (FileStream fs = System.IO.File.Open(filePath, FileMode.Open))
+            using (FileStream fs = System.IO.File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 return getmyMd5Hash(fs);
 
         }
@@ -2578,7 +2585,7 @@ namespace QualeNia
                 }
              
             }
-            return res;
+            return res.TrimEnd('|');
         }
 
         public static string getParamsByName(string planName)
@@ -2809,7 +2816,8 @@ namespace QualeNia
         {
             if (!File.Exists(filepath1) || !File.Exists(filepath2)) return false;
             if (new FileInfo(filepath1).Length != new FileInfo(filepath2).Length) return false;
-            if (GetMD5HashFromFile(filepath1) != GetMD5HashFromFile(filepath2)) return false;
+            string hash1 = GetMD5HashFromFile(filepath1);
+            if (hash1 == "" || hash1 != GetMD5HashFromFile(filepath2)) return false;
             return true;
         }
 
@@ -2823,7 +2831,7 @@ namespace QualeNia
             System.Text.StringBuilder retStr = new System.Text.StringBuilder();
             try
             {
-                using (FileStream file = new FileStream(filepath, FileMode.Open))
+                using (FileStream file = new FileStream(filepath, FileMode.Open, FileAccess.Read))
                 {
                     System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                     byte[] retVal = md5.ComputeHash(file);
