@@ -2167,7 +2167,7 @@ namespace QualeNia
                     int para1 = para.IndexOf('-');
                     startVal = int.Parse(test1.Substring(0, para1 + 1));    //开始帧
                     endVal = int.Parse(test1.Substring(para1 + 2, test1.Length - para1 - 2));       //结束帧
-                    if (startVal == endVal)
+                    if (startVal == endVal || step == 0)
                     {
                         count++;
                     }
@@ -2182,7 +2182,7 @@ namespace QualeNia
                     startVal = int.Parse(lineRegex[0]);  //开始帧
                     endVal = int.Parse(lineRegex[1]);    //结束帧
 
-                    count = (endVal - startVal) / step + 1;
+                    count = step == 0 ? 1 : (endVal - startVal) / step + 1;
 
                 }
 
