@@ -156,8 +156,7 @@ namespace QualeNia
                 request.Headers.Set("Pragma", "no-cache");
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 Stream stream = response.GetResponseStream();
-                Encoding encode = System.Text.Encoding.UTF8;
-                StreamReader streamReader = new StreamReader(stream, encode);
+                StreamReader streamReader = new StreamReader(stream, Encoding.UTF8);
                 outputData = streamReader.ReadToEnd();
                 //释放内存资源
                 stream.Dispose();
@@ -347,41 +346,33 @@ namespace QualeNia
                 //发送渲染信息
                 if (render == "vray") {
 
-                    VRParams items = vrParamInfo;
-                    Formatting formatting = Formatting.None;
                     JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
                     jsetting.NullValueHandling = NullValueHandling.Ignore;
-                    ret = JsonConvert.SerializeObject(items, formatting, jsetting);
+                    ret = JsonConvert.SerializeObject(vrParamInfo, Formatting.None, jsetting);
                     Console.WriteLine(ret);
                 } else if(render == "Corona") {
 
-                    CRParams items = crParam;
-                    Formatting formatting = Formatting.None;
                     JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
                     jsetting.NullValueHandling = NullValueHandling.Ignore;
-                    ret = JsonConvert.SerializeObject(items, formatting, jsetting);
+                    ret = JsonConvert.SerializeObject(crParam, Formatting.None, jsetting);
                     Console.WriteLine(ret);
 
                 }
                 else if (render == "FStorm")
                 {
 
-                    FSParams items = fsParam;
-                    Formatting formatting = Formatting.None;
                     JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
                     jsetting.NullValueHandling = NullValueHandling.Ignore;
-                    ret = JsonConvert.SerializeObject(items, formatting, jsetting);
+                    ret = JsonConvert.SerializeObject(fsParam, Formatting.None, jsetting);
                     Console.WriteLine(ret);
 
                 }
                 else
                 {
 
-                    RenderParams items = renderParams;
-                    Formatting formatting = Formatting.None;
                     JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
                     jsetting.NullValueHandling = NullValueHandling.Ignore;
-                    ret = JsonConvert.SerializeObject(items, formatting, jsetting);
+                    ret = JsonConvert.SerializeObject(renderParams, Formatting.None, jsetting);
                     Console.WriteLine(ret);
 
                 }
@@ -397,11 +388,9 @@ namespace QualeNia
         /// <returns>状态|总价|原价|折扣|插件版本</returns>
         public string GetPrice()
         {
-            PriceParams items = priceParams;
-            Formatting formatting = Formatting.None;
             JsonSerializerSettings jsetting = new JsonSerializerSettings();  //忽略空值
             jsetting.NullValueHandling = NullValueHandling.Ignore;
-            string ret = GetPriceData(JsonConvert.SerializeObject(items, formatting, jsetting));
+            string ret = GetPriceData(JsonConvert.SerializeObject(priceParams, Formatting.None, jsetting));
             return ret + "|" + m_f_Price + "|" + m_f_PriceOriginal + "|" + m_f_Discount + "|" + m_str_PluginVersion;
         }
  
@@ -436,8 +425,7 @@ namespace QualeNia
         {
             try
             {
-                string str = vrparam;
-                string strKey = str.Split(':')[0];
+                string strKey = vrparam.Split(':')[0];
                 string strValue = vrparam.Substring(strKey.Length + 1, vrparam.Length - strKey.Length - 1);
                 Console.WriteLine("strKey+" + strKey);
                 switch (strKey)
@@ -579,8 +567,7 @@ namespace QualeNia
         {
             try
             {
-                string str = crparam;
-                string strKey = str.Split(':')[0];
+                string strKey = crparam.Split(':')[0];
                 string strValue = crparam.Substring(strKey.Length + 1, crparam.Length - strKey.Length - 1);
                 switch (strKey)
                 {
@@ -695,8 +682,7 @@ namespace QualeNia
         {
             try
             {
-                string str = fsparam;
-                string strKey = str.Split(':')[0];
+                string strKey = fsparam.Split(':')[0];
                 string strValue = fsparam.Substring(strKey.Length + 1, fsparam.Length - strKey.Length - 1);
                 switch (strKey)
                 {
@@ -821,8 +807,7 @@ namespace QualeNia
 
             try
             {
-                string str = objValue;
-                string strKey = str.Split(':')[0];
+                string strKey = objValue.Split(':')[0];
                 string strValue = objValue.Substring(strKey.Length + 1, objValue.Length - strKey.Length - 1);
                 switch (strKey)
                 {
@@ -1926,8 +1911,7 @@ namespace QualeNia
 
             try
             {
-                string str = objValue;
-                string strKey = str.Split(':')[0];
+                string strKey = objValue.Split(':')[0];
                 string strValue = objValue.Substring(strKey.Length + 1, objValue.Length - strKey.Length - 1);
                 switch (strKey)
                 {
@@ -1964,7 +1948,6 @@ namespace QualeNia
                                     slist.Add(tempStr[i]);
                                 }
                             }
-                            slist.ToArray();
                             renderParams.commitpath = new string[slist.Count + 1];
                             int num = 1;
                             foreach (string s in slist)
@@ -2352,8 +2335,7 @@ namespace QualeNia
         /// <returns></returns>
         public string replaceBackslash(string str)
         {
-            string ret = str.Replace("\\", "\\\\");
-            return ret;
+            return str.Replace("\\", "\\\\");
         }
 
 
@@ -2484,8 +2466,7 @@ namespace QualeNia
 
             if (value != "" && value != "undefined")
             {
-                string str = value;
-                string[] array1 = str.Split(':');
+                string[] array1 = value.Split(':');
                 vrParamInfo.all.Add(array1);
                 crParam.all.Add(array1);
             }
@@ -2531,7 +2512,7 @@ namespace QualeNia
                 {
                     Console.WriteLine("Read File Complete");
                     fs.Close();
-                    return Encoding.UTF8.GetString(jsonInfo); ;
+                    return Encoding.UTF8.GetString(jsonInfo);
                 }
 
                 contentLen -= readLength;    //减去每次读取的字节数，为读完        
@@ -2540,8 +2521,7 @@ namespace QualeNia
             fs.Close();
             Console.WriteLine("Read File Complete!");
 
-            string jsonContent = Encoding.UTF8.GetString(jsonInfo);
-            return jsonContent;
+            return Encoding.UTF8.GetString(jsonInfo);
 
         }
 
