@@ -186,12 +186,12 @@ namespace QualeNia
 
         private byte[] intToBytes(int value)    //int转bytes
         {
-            byte[] src = new byte[4];
-            src[3] = (byte)((value >> 24) & 0xFF);
-            src[2] = (byte)((value >> 16) & 0xFF);
-            src[1] = (byte)((value >> 8) & 0xFF);
-            src[0] = (byte)(value & 0xFF);
-            return src;
+            byte[] bytes = new byte[4];
+            bytes[3] = (byte)((value >> 24) & 0xFF);
+            bytes[2] = (byte)((value >> 16) & 0xFF);
+            bytes[1] = (byte)((value >> 8) & 0xFF);
+            bytes[0] = (byte)(value & 0xFF);
+            return bytes;
 
         }
 
@@ -772,8 +772,8 @@ namespace QualeNia
             string ret = "";
             try
             {
-                RegistryKey hkml = Registry.CurrentUser;
-                RegistryKey software = hkml.OpenSubKey("SOFTWARE", false);
+                RegistryKey currentUser = Registry.CurrentUser;
+                RegistryKey software = currentUser.OpenSubKey("SOFTWARE", false);
                 
                 string strSubKeyStr = "";
                 if (m_str_Language == "en-us")
@@ -782,13 +782,13 @@ namespace QualeNia
                 } else {
                      strSubKeyStr = "Valroro\\RCClient\\Settings";  
                 }
-                RegistryKey aimdir = software.OpenSubKey(strSubKeyStr, false);
-                string str = aimdir.GetValue(name).ToString();
+                RegistryKey settingsKey = software.OpenSubKey(strSubKeyStr, false);
+                string str = settingsKey.GetValue(name).ToString();
 
                 if (name == "InstallDir")
                 {
-                    var array1 = str.Split('\\');
-                    if (array1[1].Length > 0)
+                    var pathParts = str.Split('\\');
+                    if (pathParts[1].Length > 0)
                     {
                         str = str + '\\';
                     }
@@ -2137,19 +2137,19 @@ namespace QualeNia
             int count = 0;
             int startVal = 0;
             int endVal = 0;
-            String[] test;
+            String[] parts;
             if (strFrames.Contains(":"))
             {
-                test = strFrames.Split(':');
-                String test1 = test[0];
-                int step = int.Parse(test[1]);
-                if (test1.StartsWith("-"))
+                parts = strFrames.Split(':');
+                String range = parts[0];
+                int step = int.Parse(parts[1]);
+                if (range.StartsWith("-"))
                 {
 
-                    string para = test1.Substring(1);
-                    int para1 = para.IndexOf('-');
-                    startVal = int.Parse(test1.Substring(0, para1 + 1));    //开始帧
-                    endVal = int.Parse(test1.Substring(para1 + 2, test1.Length - para1 - 2));       //结束帧
+                    string afterSign = range.Substring(1);
+                    int dashIndex = afterSign.IndexOf('-');
+                    startVal = int.Parse(range.Substring(0, dashIndex + 1));    //开始帧
+                    endVal = int.Parse(range.Substring(dashIndex + 2, range.Length - dashIndex - 2));       //结束帧
                     if (startVal == endVal || step == 0)
                     {
                         count++;
@@ -2161,9 +2161,9 @@ namespace QualeNia
                 }
                 else
                 {
-                    String[] lineRegex = test1.Split('-');
-                    startVal = int.Parse(lineRegex[0]);  //开始帧
-                    endVal = int.Parse(lineRegex[1]);    //结束帧
+                    String[] bounds = range.Split('-');
+                    startVal = int.Parse(bounds[0]);  //开始帧
+                    endVal = int.Parse(bounds[1]);    //结束帧
 
                     count = step == 0 ? 1 : (endVal - startVal) / step + 1;
 
@@ -2172,16 +2172,16 @@ namespace QualeNia
             }
             else
             {
-                test = strFrames.Split(',');
-                foreach (string cLine in test)
+                parts = strFrames.Split(',');
+                foreach (string cLine in parts)
                 {
                     if (cLine.Contains("-"))
                     {
-                        String[] subRegex = cLine.Split('-');
-                        if (subRegex.Length == 2)
+                        String[] bounds = cLine.Split('-');
+                        if (bounds.Length == 2)
                         {
-                            endVal = int.Parse(subRegex[1]);
-                            startVal = int.Parse(subRegex[0]);
+                            endVal = int.Parse(bounds[1]);
+                            startVal = int.Parse(bounds[0]);
                             if (endVal >= startVal)
                             {
                                 count = count + endVal - startVal + 1;
@@ -2235,10 +2235,10 @@ namespace QualeNia
                 if (subStr0.StartsWith("-"))
                 {
 
-                    string para = subStr0.Substring(1);
-                    int para1 = para.IndexOf('-');
-                    StartVal = int.Parse(subStr0.Substring(0, para1 + 1));     //开始帧
-                    EndVal = int.Parse(subStr0.Substring(para1 + 2, subStr0.Length - para1 - 2));        //结束帧
+                    string afterSign = subStr0.Substring(1);
+                    int dashIndex = afterSign.IndexOf('-');
+                    StartVal = int.Parse(subStr0.Substring(0, dashIndex + 1));     //开始帧
+                    EndVal = int.Parse(subStr0.Substring(dashIndex + 2, subStr0.Length - dashIndex - 2));        //结束帧
                 }
                 else
                 {
@@ -2350,26 +2350,26 @@ namespace QualeNia
             IPGlobalProperties properties = IPGlobalProperties.GetIPGlobalProperties();
 
             //返回本地计算机上的活动 TCP 侦听器的 IPEndPoint 对象。
-            System.Net.IPEndPoint[] ipEndPoint1 = properties.GetActiveTcpListeners();
+            System.Net.IPEndPoint[] tcpListeners = properties.GetActiveTcpListeners();
 
             //使用 IPEndPoint[] GetActiveUdpListeners() 方法返回本地计算机上的活动 UDP 侦听器的 IPEndPoint 对象。
-            System.Net.IPEndPoint[] ipEndPoint2 = properties.GetActiveUdpListeners();
+            System.Net.IPEndPoint[] udpListeners = properties.GetActiveUdpListeners();
 
             //使用 TcpConnectionInformation[] GetActiveTcpConnections() 方法返回本地计算机上的活动 TCP 连接。
-            TcpConnectionInformation[] ipEndPoint3 = properties.GetActiveTcpConnections();
+            TcpConnectionInformation[] tcpConnections = properties.GetActiveTcpConnections();
 
             IList<IPEndPoint> portLists = new List<IPEndPoint>();
-            foreach (IPEndPoint point in ipEndPoint1)
+            foreach (IPEndPoint point in tcpListeners)
             {
                 portLists.Add(point);
             }
 
-            foreach (IPEndPoint point in ipEndPoint2)
+            foreach (IPEndPoint point in udpListeners)
             {
                 portLists.Add(point);
             }
 
-            foreach (TcpConnectionInformation conn in ipEndPoint3)
+            foreach (TcpConnectionInformation conn in tcpConnections)
             {
                 portLists.Add(conn.LocalEndPoint);
             }
@@ -2423,24 +2423,24 @@ namespace QualeNia
                 return pluginList;
             }
 
-            string line3 = File.ReadAllText(path);
+            string json = File.ReadAllText(path);
    
-            row rowss = JsonConvert.DeserializeObject<row>(line3);
-            for (int i = 0; i < rowss.rows.Count; i++) {
+            row softwareRows = JsonConvert.DeserializeObject<row>(json);
+            for (int i = 0; i < softwareRows.rows.Count; i++) {
               
                     
-                if (rowss.rows[i].software == maxVersion) {
+                if (softwareRows.rows[i].software == maxVersion) {
                    
-                    for (int j = 0; j < rowss.rows[i].plugins.Count; j++) {
+                    for (int j = 0; j < softwareRows.rows[i].plugins.Count; j++) {
                         string versionstr = "";
-                        for (int m = 0; m < rowss.rows[i].plugins[j].version.Count; m++) {
-                            versionstr += rowss.rows[i].plugins[j].version[m];
-                            if (m != rowss.rows[i].plugins[j].version.Count - 1)
+                        for (int m = 0; m < softwareRows.rows[i].plugins[j].version.Count; m++) {
+                            versionstr += softwareRows.rows[i].plugins[j].version[m];
+                            if (m != softwareRows.rows[i].plugins[j].version.Count - 1)
                             {
                                 versionstr += ",";
                             }
                         }
-                        pluginList = pluginList + rowss.rows[i].plugins[j].plugin + "|" + versionstr + "\r\n";
+                        pluginList = pluginList + softwareRows.rows[i].plugins[j].plugin + "|" + versionstr + "\r\n";
                     }
                     
                 }
@@ -2466,9 +2466,9 @@ namespace QualeNia
 
             if (value != "" && value != "undefined")
             {
-                string[] array1 = value.Split(':');
-                vrParamInfo.all.Add(array1);
-                crParam.all.Add(array1);
+                string[] keyAndValue = value.Split(':');
+                vrParamInfo.all.Add(keyAndValue);
+                crParam.all.Add(keyAndValue);
             }
         }
 

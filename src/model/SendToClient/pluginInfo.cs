@@ -8,8 +8,8 @@ namespace QualeNia.model.SendToClient
         [DataMemberAttribute]
         public string name
         {
-            get { return _plugin; }
-            set { _plugin = value; }
+            get { return _name; }
+            set { _name = value; }
         }
         [DataMemberAttribute]
         public string version
@@ -25,7 +25,7 @@ namespace QualeNia.model.SendToClient
             set { _originalVersion = value; }
         }
 
-        private string _plugin;
+        private string _name;
         private string _version;
         private string _originalVersion;
     }
